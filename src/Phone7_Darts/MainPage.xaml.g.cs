@@ -4,8 +4,6 @@ namespace Phone7_Darts {
     using System;
     using System.Windows;
     using System.Windows.Controls;
-    using System.Windows.Controls.Primitives;
-    using System.Windows.Ink;
     using System.Windows.Media;
     using System.Windows.Media.Animation;
     using System.Windows.Shapes;
