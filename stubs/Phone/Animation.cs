@@ -21,7 +21,6 @@ namespace System.Windows.Media.Animation
         internal string TargetName, TargetProperty;
         internal FrameworkElement Scope;
 
-        public TimeSpan BeginTime { get; set; }
         public TimeSpan? Duration { get; set; }
         public RepeatBehavior RepeatBehavior { get; set; }
         public event EventHandler Completed;
@@ -42,8 +41,6 @@ namespace System.Windows.Media.Animation
         public double? To { get; set; }
         public double? By { get; set; }
 
-        internal double End { get { return (BeginTime + Duration.Value).TotalSeconds; } }
-
         internal void Start(string storyboardTarget)
         {
             target = Scope.FindName(TargetName ?? storyboardTarget);
@@ -55,9 +52,8 @@ namespace System.Windows.Media.Animation
 
         internal void Step(double seconds, bool forever)
         {
-            double local = seconds - BeginTime.TotalSeconds, length = Duration.Value.TotalSeconds;
-            if (local < 0) return;
-            double progress = forever ? local % length / length : Math.Min(1, local / length);
+            double length = Duration.Value.TotalSeconds;
+            double progress = forever ? seconds % length / length : Math.Min(1, seconds / length);
             property.SetValue(target, from + (to - from) * progress);
         }
 
@@ -107,7 +103,7 @@ namespace System.Windows.Media.Animation
         void Step()
         {
             double seconds = ++frames / 30.0;
-            double end = Duration.HasValue ? Duration.Value.TotalSeconds : Animations.Max(a => a.End);
+            double end = (Duration ?? Animations.Max(a => a.Duration.Value)).TotalSeconds;
             bool forever = RepeatBehavior.HasForever;
             foreach (DoubleAnimation animation in Animations) animation.Step(seconds, forever);
             if (forever || seconds < end - 1e-9) return;

@@ -70,7 +70,7 @@ namespace System.Windows.Controls
                 double oldValue = this.value;
                 this.value = Math.Max(Minimum, Math.Min(Maximum, value));
                 if (this.value != oldValue && ValueChanged != null)
-                    ValueChanged(this, new RoutedPropertyChangedEventArgs<double>(oldValue, this.value));
+                    ValueChanged(this, new RoutedPropertyChangedEventArgs<double>());
             }
         }
     }

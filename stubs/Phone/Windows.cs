@@ -87,12 +87,7 @@ namespace System.Windows
 
     public delegate void RoutedPropertyChangedEventHandler<T>(object sender, RoutedPropertyChangedEventArgs<T> e);
 
-    public class RoutedPropertyChangedEventArgs<T> : EventArgs
-    {
-        public RoutedPropertyChangedEventArgs(T oldValue, T newValue) { OldValue = oldValue; NewValue = newValue; }
-        public T OldValue { get; private set; }
-        public T NewValue { get; private set; }
-    }
+    public class RoutedPropertyChangedEventArgs<T> : EventArgs { }
 
     /// <summary>Prints the dialog and reads the answer from the next line of standard input.</summary>
     public static class MessageBox
