@@ -46,6 +46,7 @@ namespace System.Windows
             {
                 string name = attribute.Name.LocalName;
                 int dot = name.IndexOf('.');
+                EventInfo handled = type.GetEvent(name);
                 if (attribute.IsNamespaceDeclaration || attribute.Name == X + "Class")
                     continue;
                 if (attribute.Name == X + "Name")
@@ -59,9 +60,8 @@ namespace System.Windows
                     MethodInfo setter = FindType(element.GetDefaultNamespace(), name.Substring(0, dot)).GetMethod("Set" + name.Substring(dot + 1));
                     setter.Invoke(null, new[] { target, Parse(setter.GetParameters()[1].ParameterType, attribute.Value) });
                 }
-                else if (type.GetEvent(name) != null)
+                else if (handled != null)
                 {
-                    EventInfo handled = type.GetEvent(name);
                     MethodInfo handler = scope.GetType().GetMethod(attribute.Value, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                     handled.AddEventHandler(target, Delegate.CreateDelegate(handled.EventHandlerType, scope, handler));
                 }
