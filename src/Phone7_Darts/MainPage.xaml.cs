@@ -137,10 +137,9 @@ namespace Phone7_Darts
             base.OnNavigatedTo(e);
 
             // update the background color, dartboard color, and labels
-            SolidColorBrush brush1 = new SolidColorBrush((Color)Settings.BackgroundColor.Value);
-            this.LayoutRoot.Background = brush1;
+            this.LayoutRoot.Background = new SolidColorBrush(Settings.BackgroundColor.Value);
 
-            IntroPanelColor.Fill = new SolidColorBrush((Color)Settings.IntroPanelColor.Value);
+            IntroPanelColor.Fill = new SolidColorBrush(Settings.IntroPanelColor.Value);
 
             UpdateDartboardColors();
             UpdateStatsLabels();
@@ -501,8 +500,7 @@ namespace Phone7_Darts
                     path == this.D17 ||
                     path == this.D19)
                 {
-                    SolidColorBrush brush = new SolidColorBrush((Color)Settings.DartboardSegmentColor1.Value);
-                    path.Fill = brush;
+                    path.Fill = new SolidColorBrush(Settings.DartboardSegmentColor1.Value);
                 }
                 else if (path == this.InnerBull ||
                     path == this.T20 ||
@@ -526,8 +524,7 @@ namespace Phone7_Darts
                     path == this.D2 ||
                     path == this.D3)
                 {
-                    SolidColorBrush brush = new SolidColorBrush((Color)Settings.DartboardSegmentColor2.Value);
-                    path.Fill = brush;
+                    path.Fill = new SolidColorBrush(Settings.DartboardSegmentColor2.Value);
                 }
                 else if (path == this.A1 ||
                     path == this.A4 ||
@@ -550,8 +547,7 @@ namespace Phone7_Darts
                     path == this.B17 ||
                     path == this.B19)
                 {
-                    SolidColorBrush brush = new SolidColorBrush((Color)Settings.DartboardSegmentColor3.Value);
-                    path.Fill = brush;
+                    path.Fill = new SolidColorBrush(Settings.DartboardSegmentColor3.Value);
                 }
                 else if (path == this.A20 ||
                     path == this.A18 ||
@@ -574,8 +570,7 @@ namespace Phone7_Darts
                     path == this.B2 ||
                     path == this.B3)
                 {
-                    SolidColorBrush brush = new SolidColorBrush((Color)Settings.DartboardSegmentColor4.Value);
-                    path.Fill = brush;
+                    path.Fill = new SolidColorBrush(Settings.DartboardSegmentColor4.Value);
                 }
             }
         }

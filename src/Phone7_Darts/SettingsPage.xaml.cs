@@ -116,7 +116,7 @@ namespace Phone7_Darts
             Slider slider = sender as Slider;
             // Setting Value inside ValueChanged raises the event again; it stops once the value is
             // already whole.
-            slider.Value = Math.Round((double)slider.Value);
+            slider.Value = Math.Round(slider.Value);
         }
     }
 }
