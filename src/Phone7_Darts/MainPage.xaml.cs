@@ -293,16 +293,16 @@ namespace Phone7_Darts
             }
 
             // hit testing
-            int scoreX = DetermineScoreAtPoint(position);
+            int dartScore = DetermineScoreAtPoint(position);
 
             // add score
-            score.Value += scoreX;
+            score.Value += dartScore;
 
             // decrement dart counter
             dartsRemaining.Value -= 1;
 
             // update score label
-            UpdateScoreLabels(scoreX > 0);
+            UpdateScoreLabels(dartScore > 0);
 
             // start delay storyboard
             DartDelayStoryboard.Begin();
@@ -347,7 +347,7 @@ namespace Phone7_Darts
             else
             {
                 // show CSS
-                MessageTextBlock.Text = scoreX.ToString();
+                MessageTextBlock.Text = dartScore.ToString();
                 ShowMessageStoryboard.Begin();
             }
         }
@@ -408,7 +408,7 @@ namespace Phone7_Darts
                     // The segment's XAML name must be one letter followed by the segment number,
                     // such as "T20" or "A5"; Int32.Parse throws if the rest of the name is not a
                     // number.
-                    int x = Int32.Parse(name.Substring(1));
+                    int segmentScore = Int32.Parse(name.Substring(1));
 
                     // Only 'D' doubles and 'T' triples the number; any other leading letter scores
                     // the plain number. For example, "T20" scores 60, "D16" scores 32 and "B7"
@@ -416,15 +416,15 @@ namespace Phone7_Darts
                     switch (name[0])
                     {
                         case 'D':
-                            x *= 2;
+                            segmentScore *= 2;
                             break;
 
                         case 'T':
-                            x *= 3;
+                            segmentScore *= 3;
                             break;
                     }
 
-                    return x;
+                    return segmentScore;
                 }
             }
 
